@@ -15,7 +15,6 @@ namespace Report
 
         public bool generar()
         {
-            bool flag = false;
             try
             {
                 XNamespace xsi = "http://www.w3.org/2001/XMLSchema-instance";
@@ -70,14 +69,13 @@ namespace Report
                 }
                 xDocument.Add(content);
                 xDocument.Save(this.parametros.PathFileName);
-                flag = true;
+                return true;
             }
             catch (Exception value)
             {
                 Console.WriteLine(value);
-                flag = false;
+                return false;
             }
-            return flag;
         }
     }
 }
