@@ -18,9 +18,9 @@ namespace Report
             try
             {
                 XNamespace xsi = "http://www.w3.org/2001/XMLSchema-instance";
-                XNamespace cfdi = "http://www.sat.gob.mx/esquemas/ContabilidadE/1_3/CatalogoCuentas";
+                XNamespace catalogocuentas = "http://www.sat.gob.mx/esquemas/ContabilidadE/1_3/CatalogoCuentas";
                 XDocument xDocument = new XDocument(new XDeclaration("1.0", "utf-8", null));
-                XElement content = new XElement(cfdi + "Catalogo", new object[] {
+                XElement content = new XElement(catalogocuentas + "Catalogo", new object[] {
                     new XAttribute(XNamespace.Xmlns + "xsi", "http://www.w3.org/2001/XMLSchema-instance"),
                     new XAttribute(XNamespace.Xmlns + "catalogocuentas", "http://www.sat.gob.mx/esquemas/ContabilidadE/1_3/CatalogoCuentas"),
                     new XAttribute("Version", "1.3"),
@@ -32,48 +32,48 @@ namespace Report
                 string first = "";
                 string second = "";
                 string third = "";
-                foreach (CuentaAgrupada current in this.parametros.Cuentas)
+                foreach (CuentaAgrupada cuenta in this.parametros.Cuentas)
                 {
                     string subCtaDe = "";
-                    switch (current.Level)
+                    switch (cuenta.Level)
                     {
                         case "1":
                             subCtaDe = "";
-                            first = current.AccountNumber;
+                            first = cuenta.AccountNumber;
                             break;
                         case "2":
                             subCtaDe = first;
-                            second = current.AccountNumber;
+                            second = cuenta.AccountNumber;
                             break;
                         case "3":
                             subCtaDe = second;
-                            third = current.AccountNumber;
+                            third = cuenta.AccountNumber;
                             break;
                         case "4":
                             subCtaDe = third;
                             break;
                     }
-                    XElement xElement = new XElement(cfdi + "Ctas", new object[] {
-                        new XAttribute("CodAgrup", current.AccountSat),
-                        new XAttribute("NumCta", current.AccountNumber),
-                        new XAttribute("Desc", current.FullName),
-                        new XAttribute("Nivel", current.Level),
-                        new XAttribute("Natur", current.Naturaleza)
+                    XElement cta = new XElement(catalogocuentas + "Ctas", new object[] {
+                        new XAttribute("CodAgrup", cuenta.AccountSat),
+                        new XAttribute("NumCta", cuenta.AccountNumber),
+                        new XAttribute("Desc", cuenta.FullName),
+                        new XAttribute("Nivel", cuenta.Level),
+                        new XAttribute("Natur", cuenta.Naturaleza)
                     });
                     if (subCtaDe != "")
                     {
-                        xElement.Add(new XAttribute("SubCtaDe", subCtaDe));
+                        cta.Add(new XAttribute("SubCtaDe", subCtaDe));
                     }
 
-                    content.Add(xElement);
+                    content.Add(cta);
                 }
                 xDocument.Add(content);
                 xDocument.Save(this.parametros.PathFileName);
                 return true;
             }
-            catch (Exception value)
+            catch (Exception ex)
             {
-                Console.WriteLine(value);
+                Console.WriteLine(ex);
                 return false;
             }
         }
