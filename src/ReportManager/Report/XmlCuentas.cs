@@ -21,8 +21,8 @@ namespace Report
                 XNamespace catalogocuentas = "http://www.sat.gob.mx/esquemas/ContabilidadE/1_3/CatalogoCuentas";
                 XDocument xDocument = new XDocument(new XDeclaration("1.0", "utf-8", null));
                 XElement content = new XElement(catalogocuentas + "Catalogo", new object[] {
-                    new XAttribute(XNamespace.Xmlns + "xsi", "http://www.w3.org/2001/XMLSchema-instance"),
-                    new XAttribute(XNamespace.Xmlns + "catalogocuentas", "http://www.sat.gob.mx/esquemas/ContabilidadE/1_3/CatalogoCuentas"),
+                    new XAttribute(XNamespace.Xmlns + "xsi", xsi.NamespaceName),
+                    new XAttribute(XNamespace.Xmlns + "catalogocuentas", catalogocuentas.NamespaceName),
                     new XAttribute("Version", "1.3"),
                     new XAttribute("RFC", this.parametros.Rfc),
                     new XAttribute("Mes", this.parametros.Month),
